@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -80,7 +81,10 @@ namespace Program
     {
         static void Main(string[] args)
         {
+            CultureInfo.CurrentCulture = new CultureInfo("hu-HU");
+            Feladat1();
             Feladat2();
+            Feladat3();
         }
 
         static void Feladat3()
