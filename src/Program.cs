@@ -386,11 +386,11 @@ namespace Program
 
                         bool unique = dobasok.Distinct().Count() == 5;
 
-                        if (unique && dobasok.Contains(6))
+                        if (unique && !dobasok.Contains(1))
                         {
                             jatekos.Minta.Nagysor = true;
                         }
-                        else if (unique && dobasok.Contains(1))
+                        else if (unique && !dobasok.Contains(6))
                         {
                             jatekos.Minta.Kissor = true;
                         }
@@ -406,19 +406,19 @@ namespace Program
                                 }
                                 jatekos.Minta.Poker = true;
                             }
-                            else if (dobasok.Count(x => x == 3) == 1 && dobasok.Count(x => x == 2) == 1)
+                            else if (dobasok.GroupBy(x => x).Count(g => g.Count() == 3) == 1 && dobasok.GroupBy(x => x).Count(g => g.Count() == 2) == 1)
                             {
                                 jatekos.Minta.Full = true;
                             }
-                            else if (dobasok.Count(x => x == 3) == 1)
+                            else if (dobasok.GroupBy(x => x).Count(g => g.Count() == 3) == 1)
                             {
                                 jatekos.Minta.Terc = true;
                             }
-                            else if (dobasok.Count(x => x == 2) == 2)
+                            else if (dobasok.GroupBy(x => x).Count(g => g.Count() == 2) == 2)
                             {
                                 jatekos.Minta.KetPar = true;
                             }
-                            else if (dobasok.Count(x => x == 2) == 1)
+                            else if (dobasok.GroupBy(x => x).Count(g => g.Count() == 2) == 1)
                             {
                                 jatekos.Minta.EgyPar = true;
                             }
@@ -449,13 +449,13 @@ namespace Program
                 {
                     var dobasok = kor.dobasok;
                     fullCounter++;
-                    if (dobasok.Count(x => x == 3) == 1 && dobasok.Count(x => x == 2) == 1)
+                    if (dobasok.GroupBy(x => x).Count(g => g.Count() == 3) == 1 && dobasok.GroupBy(x => x).Count(g => g.Count() == 2) == 1)
                     {
                         break;
                     }
                 }
             }
-            Console.WriteLine($"Gamma ebbe a körbe dobott full-t: {fullCounter + 1}");
+            Console.WriteLine($"Gamma ebbe a körbe dobott full-t: {fullCounter}");
             Console.WriteLine($"A legnagyobb poker értéke: {maxPokerValue}");
 
 
@@ -559,7 +559,7 @@ namespace Program
         {
             int count = 0;
 
-            if (dobasok.Count(x => x == 3) == 1)
+            if (dobasok.GroupBy(x => x).Count(g => g.Count() == 3) == 1)
             {
                 return 0;
             }

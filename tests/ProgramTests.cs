@@ -51,6 +51,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Feladat2_DicePoker()
+        {
+            string output = RunMain();
+
+            Assert.Contains("\nTeljes körök száma: 6\n" +
+                "Beta nyerte meg a játékot\n" +
+                "Gamma ebbe a körbe dobott full-t: 3\n" +
+                "A legnagyobb poker értéke: 6\n", output);
+            Assert.Contains("\nPárok száma: 20\n", output);
+        }
+
+        [Fact]
         public void Feladat3_Cipher()
         {
             string output = RunMain();
