@@ -147,7 +147,7 @@ namespace Program
             }
 
             int firstIndex = szoveg2.IndexOf(szoveg2.First(x => x.Contains('Q')));
-            int lastIndex = szoveg2.IndexOf(szoveg2.Last(x => x.Contains('Q')));
+            int lastIndex = szoveg2.FindLastIndex(x => x.Contains('Q'));
 
             Console.WriteLine($"A szövegben lévő Q karakteres szavak közötti max távolság: {lastIndex - firstIndex - 1}");
 

@@ -67,8 +67,8 @@ namespace Tests
         {
             string output = RunMain();
 
-            Assert.Contains("\nTHE\nQUEEN\nASKED\nA\nQUIET\nKING\nFOR\nAN\nEQUAL\nSHARE\n", output);
-            Assert.Contains("\nA szövegben lévő Q karakteres szavak közötti max távolság: 6\n", output);
+            Assert.Contains("\nTHE\nQUEEN\nASKED\nA\nQUIET\nKING\nTO\nSEE\nTHE\nQUEEN\n", output);
+            Assert.Contains("\nA szövegben lévő Q karakteres szavak közötti max távolság: 7\n", output);
             Assert.Contains("\nB feladat megoldás: TITOK\n", output);
             Assert.Contains("\nAUUUOUIAAUIEIEAAOUEOOIIOEO\n", output);
             Assert.EndsWith("\nKAPU KUTYUS KONTUR LIBA KAPU KIES KIES ALMA KONTUR ERDO KOCSI RADIO ERDO \n", output);
