@@ -112,7 +112,7 @@ namespace Program
                 }
             }
 
-            List<string> szoveg2 = new List<string>();
+            List<string> decodedWords = new List<string>();
             bool even = false;
 
             foreach (var szo in words)
@@ -137,22 +137,22 @@ namespace Program
                     even = !even;
                 }
 
-                szoveg2.Add(new string(newWord.ToArray()));
+                decodedWords.Add(new string(newWord.ToArray()));
 
             }
 
-            foreach (var line in szoveg2)
+            foreach (var line in decodedWords)
             {
                 Console.WriteLine(line);
             }
 
-            int firstIndex = szoveg2.IndexOf(szoveg2.First(x => x.Contains('Q')));
-            int lastIndex = szoveg2.FindLastIndex(x => x.Contains('Q'));
+            int firstIndex = decodedWords.IndexOf(decodedWords.First(x => x.Contains('Q')));
+            int lastIndex = decodedWords.FindLastIndex(x => x.Contains('Q'));
 
             Console.WriteLine($"A szövegben lévő Q karakteres szavak közötti max távolság: {lastIndex - firstIndex - 1}");
 
 
-            /// Feladda B
+            // Feladat B
 
             string szoveg2FilePath = "../../../Sources/szoveg2.txt";
             string szoveg2Text = File.ReadAllText(szoveg2FilePath);
@@ -161,11 +161,11 @@ namespace Program
             
             List<char> charsToUse = new List<char>();
 
-            foreach (var charater in szoveg2Text)
+            foreach (var character in szoveg2Text)
             {
-                if (directions.Contains(charater))
+                if (directions.Contains(character))
                 {
-                    charsToUse.Add(charater);
+                    charsToUse.Add(character);
                 }
             }
 
@@ -174,10 +174,10 @@ namespace Program
 
             for (int i = 0; i < startText.Length; i += 2)
             {
-                int xindex = directionDict[startText[i]];
+                int xIndex = directionDict[startText[i]];
                 int yIndex = directionDict[startText[i+1]];
 
-                decodedText.Add(alphabetMatrix[xindex, yIndex]);
+                decodedText.Add(alphabetMatrix[xIndex, yIndex]);
             }
 
             Console.WriteLine("B feladat megoldás: " + new string(decodedText.ToArray()));
@@ -187,12 +187,12 @@ namespace Program
             var szavakFilePath = "../../../Sources/szavak.txt";
             string[] szavakLines = File.ReadAllLines(szavakFilePath);
             List<char> charsToCodeFrom = new List<char>();
-            Dictionary<int, char> KeyChars = new Dictionary<int, char>();
-            KeyChars.Add(0, 'A');
-            KeyChars.Add(1, 'E');
-            KeyChars.Add(2, 'I');
-            KeyChars.Add(3, 'O');
-            KeyChars.Add(4, 'U');
+            Dictionary<int, char> keyChars = new Dictionary<int, char>();
+            keyChars.Add(0, 'A');
+            keyChars.Add(1, 'E');
+            keyChars.Add(2, 'I');
+            keyChars.Add(3, 'O');
+            keyChars.Add(4, 'U');
 
             foreach (var character in textToCode)
             {
@@ -202,8 +202,8 @@ namespace Program
                     {
                         if (alphabetMatrix[x, y] == character)
                         {
-                            charsToCodeFrom.Add(KeyChars[x]);
-                            charsToCodeFrom.Add(KeyChars[y]);
+                            charsToCodeFrom.Add(keyChars[x]);
+                            charsToCodeFrom.Add(keyChars[y]);
                         }
                     }
                 }
@@ -243,12 +243,9 @@ namespace Program
                 }
             }
 
-            var newDecodedText = "";
-
             foreach (var word in charsToCodeFoundInText)
             {
                 Console.Write(word + " ");
-                newDecodedText += word + " ";
             }
 
             Console.WriteLine();
