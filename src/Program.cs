@@ -33,8 +33,7 @@ namespace Program
 
         public double ClockAngle()
         {
-            double angle = 0;
-            angle = Math.Abs((Ora * 30) + (Perc * 0.5) - (Perc * 6));
+            double angle = Math.Abs((Ora * 30) + (Perc * 0.5) - (Perc * 6));
             if (angle > 180)
             {
                 // https://www.wolframalpha.com/input/?i=what+is+the+angle+of+the+hands+of+a+clock+at+23%3A15
@@ -604,21 +603,21 @@ namespace Program
                 idopontok.Add(idopont);
             }
 
-            foreach (var iopont in idopontok)
+            foreach (var idopont in idopontok)
             {
-                Console.WriteLine($"{iopont.Name}, {iopont.ClockAngle()}°");
+                Console.WriteLine($"{idopont.Name}, {idopont.ClockAngle()}°");
             }
 
             Console.WriteLine($"Legnagyobb szögű időpont: {idopontok.OrderByDescending(x => x.Angle).First().Name}");
 
-            List<double> databaseToCalculateMinChangeFrom = new List<double>();
+            List<double> angleChanges = new List<double>();
 
             for (int i = 0; i < idopontok.Count() - 1; i++)
             {
-                databaseToCalculateMinChangeFrom.Add(Math.Abs(idopontok[i].Angle - idopontok[i+1].Angle));
+                angleChanges.Add(Math.Abs(idopontok[i].Angle - idopontok[i+1].Angle));
             }
 
-            Console.WriteLine($"Legkisebb változás: {databaseToCalculateMinChangeFrom.Min()}°");
+            Console.WriteLine($"Legkisebb változás: {angleChanges.Min()}°");
 
             // Feladat 2
 
@@ -640,12 +639,12 @@ namespace Program
 
             var szogekPath = "../../../Sources/szogek.txt";
             var szogek = File.ReadAllText(szogekPath).Split(' ');
-            List<double> calculatedOfDbs = new List<double>();
+            List<double> searchedAngles = new List<double>();
 
             foreach (var angle in szogek)
             {
                 var newAngle = angle.Replace('.', ',');
-                calculatedOfDbs.Add(double.Parse(newAngle));
+                searchedAngles.Add(double.Parse(newAngle));
             }
 
             int counterInList = 0;
@@ -653,12 +652,12 @@ namespace Program
             int counterDays = 1;
             foreach (var combination in allCombinationOfTime)
             {
-                if (combination.Angle == calculatedOfDbs[counterInList])
+                if (combination.Angle == searchedAngles[counterInList])
                 {
                     counterInList++;
                 }
 
-                if (counterInList == calculatedOfDbs.Count)
+                if (counterInList == searchedAngles.Count)
                 {
                     break;
                 }
