@@ -499,9 +499,9 @@ namespace Program
             {
                 foreach (var table in asztal.asztalok)
                 {
-                    foreach (var ints in table)
+                    foreach (var dobas in table)
                     {
-                        Console.Write($"{ints} ");
+                        Console.Write($"{dobas} ");
                     }
                     Console.WriteLine();
                     countPairs += CountPairs(table);
